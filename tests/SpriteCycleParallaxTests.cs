@@ -1,0 +1,46 @@
+using UnityEngine;
+using Xunit;
+
+public class SpriteCycleParallaxTests
+{
+	readonly GameObject _background ;
+	readonly SpriteCycle _strip ;
+
+	public SpriteCycleParallaxTests()
+	{
+		Engine.Reset() ;
+		_background = new GameObject("Background") ;
+		_strip = _background.AddComponent<SpriteCycle>() ;
+	}
+
+	[Fact]
+	public void TheStripFollowsTheCameraByFactorAndScale()
+	{
+		GameObject camera = new GameObject("Camera") ;
+		camera.AddComponent<Camera>() ;
+		camera.transform.localPosition = new Vector3(10, 4, -10) ;
+		_background.transform.localPosition = new Vector3(7, 0, 3) ;
+		_background.transform.localScale = new Vector3(2, 2, 1) ;
+		_background.AddComponent<SpriteCycleParallax>().factor = new Vector2(0.5f, 0.25f) ;
+		Engine.Frame(0.02f) ;
+		Assert.Equal(10, _strip.position) ;
+		Assert.Equal(new Vector3(7, 2, 3), _background.transform.localPosition) ;
+	}
+
+	[Fact]
+	public void ATilePastTheLeftEndComesBackAtTheRightEnd()
+	{
+		Sprite sprite = new Sprite { bounds = new Bounds(Vector3.zero, new Vector3(4, 4)) } ;
+		Transform[] tiles = new Transform[3] ;
+		for (int i = 0 ; i < 3 ; i++)
+		{
+			tiles[i] = new GameObject("Tile").transform ;
+			tiles[i].SetParent(_background.transform) ;
+			tiles[i].localPosition = new Vector3(i * 4 - 4, 1) ;
+			tiles[i].gameObject.AddComponent<SpriteRenderer>().sprite = sprite ;
+		}
+		_strip.position = 1 ;
+		Engine.Frame(0.02f) ;
+		Assert.Equal((7f, -1f, 3f, 1f), (tiles[0].localPosition.x, tiles[1].localPosition.x, tiles[2].localPosition.x, tiles[0].localPosition.y)) ;
+	}
+}
