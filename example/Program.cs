@@ -28,15 +28,15 @@ GameObject looker = new GameObject("Looker") ;
 looker.transform.localPosition = new Vector3(-4, 2) ;
 looker.AddComponent<LookAtCursor>() ;
 
-// The background: three tiles 4 units wide, moving at half the camera's speed.
-GameObject background = new GameObject("Background") ;
+// The background, the camera's child: three tiles 8 units wide, moving at half the camera's speed.
+GameObject background = Child(cameraObject.transform, "Background").gameObject ;
 SpriteCycle strip = background.AddComponent<SpriteCycle>() ;
 background.AddComponent<SpriteCycleParallax>().factor = new Vector2(0.5f, 0) ;
-Sprite tileSprite = new Sprite { bounds = new Bounds(Vector3.zero, new Vector3(4, 4)) } ;
+Sprite tileSprite = new Sprite { bounds = new Bounds(Vector3.zero, new Vector3(8, 8)) } ;
 for (int i = 0 ; i < 3 ; i++)
 {
 	Transform tile = Child(background.transform, "Tile" + i) ;
-	tile.localPosition = new Vector3(i * 4 - 4, 0) ;
+	tile.localPosition = new Vector3(i * 8 - 12, 0) ;
 	tile.gameObject.AddComponent<SpriteRenderer>().sprite = tileSprite ;
 }
 
@@ -77,7 +77,7 @@ void Frame(string what)
 {
 	Engine.Frame(0.1f) ;
 	looker.transform.rotation.ToAngleAxis(out float angle, out Vector3 axis) ;
-	string tiles = string.Join(" ", strip.GetComponentsInChildren<SpriteRenderer>().Select(tile => tile.transform.localPosition.x)) ;
+	string tiles = string.Join(" ", strip.GetComponentsInChildren<SpriteRenderer>().Select(tile => tile.transform.position.x)) ;
 	Console.WriteLine(what + ": button " + (button.Down.gameObject.activeInHierarchy ? "Down" : "Up")
 		+ ", scene '" + SceneManager.GetActiveScene().name + "', looker at " + MathF.Round(angle * axis.z) + " degrees"
 		+ ", strip position " + strip.position + ", tiles at " + tiles) ;

@@ -28,7 +28,7 @@ public class SpriteCycle : MonoBehaviour
 		_width = _tiles[0].GetComponent<SpriteRenderer>().sprite.bounds.size.x ;
 	}
 
-	void Update()
+	void LateUpdate()
 	{
 		for (int i = 0 ; i < _tiles.Length ; i++)
 		{

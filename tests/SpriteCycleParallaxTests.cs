@@ -22,9 +22,14 @@ public class SpriteCycleParallaxTests
 		_background.transform.localPosition = new Vector3(7, 0, 3) ;
 		_background.transform.localScale = new Vector3(2, 2, 1) ;
 		_background.AddComponent<SpriteCycleParallax>().factor = new Vector2(0.5f, 0.25f) ;
+		Transform tile = new GameObject("Tile").transform ;
+		tile.SetParent(_background.transform) ;
+		tile.gameObject.AddComponent<SpriteRenderer>().sprite = new Sprite { bounds = new Bounds(Vector3.zero, new Vector3(4, 4)) } ;
 		Engine.Frame(0.02f) ;
 		Assert.Equal(10, _strip.position) ;
 		Assert.Equal(new Vector3(7, 2, 3), _background.transform.localPosition) ;
+		// The tile stands where this frame's position puts it: Repeat(0 - 10, 4).
+		Assert.Equal(2, tile.localPosition.x) ;
 	}
 
 	[Fact]

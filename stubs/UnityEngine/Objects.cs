@@ -140,7 +140,7 @@ namespace UnityEngine
 		internal static readonly List<GameObject> objects = new List<GameObject>() ;
 
 		/// <summary>
-		/// Runs one frame: Awake and Start where due, then Update, on active objects' enabled behaviours.
+		/// Runs one frame: Awake and Start where due, then Update, then LateUpdate, on active objects' enabled behaviours.
 		/// </summary>
 		public static void Frame(float deltaTime)
 		{
@@ -154,6 +154,7 @@ namespace UnityEngine
 				Call(behaviour, "Start") ;
 			}
 			foreach (MonoBehaviour behaviour in behaviours) { Call(behaviour, "Update") ; }
+			foreach (MonoBehaviour behaviour in behaviours) { Call(behaviour, "LateUpdate") ; }
 			Input.EndFrame() ;
 		}
 
