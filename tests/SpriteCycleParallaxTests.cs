@@ -13,6 +13,16 @@ public class SpriteCycleParallaxTests
 		_strip = _background.AddComponent<SpriteCycle>() ;
 	}
 
+	// A tile 4 units wide under the strip, at local (x, 1).
+	Transform Tile(float x)
+	{
+		Transform tile = new GameObject("Tile").transform ;
+		tile.SetParent(_background.transform) ;
+		tile.localPosition = new Vector3(x, 1) ;
+		tile.gameObject.AddComponent<SpriteRenderer>().sprite = new Sprite { bounds = new Bounds(Vector3.zero, new Vector3(4, 4)) } ;
+		return tile ;
+	}
+
 	[Fact]
 	public void TheStripFollowsTheCameraByFactorAndScale()
 	{
@@ -22,9 +32,7 @@ public class SpriteCycleParallaxTests
 		_background.transform.localPosition = new Vector3(7, 0, 3) ;
 		_background.transform.localScale = new Vector3(2, 2, 1) ;
 		_background.AddComponent<SpriteCycleParallax>().factor = new Vector2(0.5f, 0.25f) ;
-		Transform tile = new GameObject("Tile").transform ;
-		tile.SetParent(_background.transform) ;
-		tile.gameObject.AddComponent<SpriteRenderer>().sprite = new Sprite { bounds = new Bounds(Vector3.zero, new Vector3(4, 4)) } ;
+		Transform tile = Tile(0) ;
 		Engine.Frame(0.02f) ;
 		Assert.Equal(10, _strip.position) ;
 		Assert.Equal(new Vector3(7, 2, 3), _background.transform.localPosition) ;
@@ -35,15 +43,7 @@ public class SpriteCycleParallaxTests
 	[Fact]
 	public void ATilePastTheLeftEndComesBackAtTheRightEnd()
 	{
-		Sprite sprite = new Sprite { bounds = new Bounds(Vector3.zero, new Vector3(4, 4)) } ;
-		Transform[] tiles = new Transform[3] ;
-		for (int i = 0 ; i < 3 ; i++)
-		{
-			tiles[i] = new GameObject("Tile").transform ;
-			tiles[i].SetParent(_background.transform) ;
-			tiles[i].localPosition = new Vector3(i * 4 - 4, 1) ;
-			tiles[i].gameObject.AddComponent<SpriteRenderer>().sprite = sprite ;
-		}
+		Transform[] tiles = { Tile(-4), Tile(0), Tile(4) } ;
 		_strip.position = 1 ;
 		Engine.Frame(0.02f) ;
 		Assert.Equal((7f, -1f, 3f, 1f), (tiles[0].localPosition.x, tiles[1].localPosition.x, tiles[2].localPosition.x, tiles[0].localPosition.y)) ;
