@@ -82,9 +82,10 @@ public class ImageButton : MonoBehaviour
 		else if (Input.GetMouseButtonUp(0))
 		{
 			// Releasing anywhere resets the visual state, but the action only runs when the
-			// release is over this button.
+			// press started on this button and the release is over it.
+			bool pressed = _touchId == 0 ;
 			SetState(false, -1) ;
-			if (Hit(Camera.main.ScreenToWorldPoint(Input.mousePosition))) { TakeAction(); }
+			if (pressed && Hit(Camera.main.ScreenToWorldPoint(Input.mousePosition))) { TakeAction(); }
 		}
 		else if (Input.touches.Length > 0)
 		{
