@@ -9,11 +9,11 @@ public class SpriteCycleParallax : MonoBehaviour {
 	/// the target.
 	/// </summary>
 	public Vector2 factor;
-	SpriteCycle spriteCicle;
+	SpriteCycle spriteCycle;
 
 	// Memeriksa isi komponen
 	void Awake() {
-		spriteCicle = GetComponent<SpriteCycle>();
+		spriteCycle = GetComponent<SpriteCycle>();
 	}
 
 	// jika trefom kosong (tidak ada  tehagi target dari camera) membuat target(mengikuti camera)
@@ -25,13 +25,13 @@ public class SpriteCycleParallax : MonoBehaviour {
 	
 	// melakukan perpindahan pada posisi setiap frame
 	void Update() {
-		if(!target || !spriteCicle) {
+		if(!target || !spriteCycle) {
 			return;
 		}
 
 		// The X offset goes to the sprite cycle rather than the transform. With target x 10,
 		// factor 0.5 and scale 2, position becomes 10.
-		spriteCicle.position = target.position.x * factor.x * transform.localScale.x;
+		spriteCycle.position = target.position.x * factor.x * transform.localScale.x;
 		Vector3 position = transform.localPosition;
 		// Only y is replaced, so the local x and z set in the editor stay as they are.
 		position.y = target.position.y * factor.y * transform.localScale.y;
