@@ -44,8 +44,7 @@ public class ImageButton : MonoBehaviour
 		// inactive objects by default, can find them.
 		foreach (Transform transformChild in transform) { transformChild.gameObject.SetActive(true) ; }
 
-		Text[] labels = GetComponentsInChildren<Text>() ;
-		foreach (Text label in labels)
+		foreach (Text label in GetComponentsInChildren<Text>())
 		{
 			// The check is on the button's Text field, not on each label, so one empty string
 			// hides every label.
@@ -53,8 +52,7 @@ public class ImageButton : MonoBehaviour
 			else { label.enabled = false ; }
 		}
 		
-		Image[] images = GetComponentsInChildren<Image>() ;
-		foreach (Image image in images)
+		foreach (Image image in GetComponentsInChildren<Image>())
 		{
 			// Child images that already have a sprite keep it, and only empty ones take Image or
 			// get hidden.
